@@ -451,9 +451,8 @@ public class MainMenu : MonoBehaviour {
 				if(GUI.Button(new Rect(originalWid-849,originalHeig-586 , 154, 219),"",STG10loackstyle)){
 				}
 			}GUI.enabled = true;
-			// There is no gate for stage 12, and no block leaves GUI.enabled false after this one.
-			// Note that GUI.enabled is not reset after the stage 11 block, but this stays harmless
-			// only as long as nothing disables it here.
+			// There is no gate for stage 12. Like the blocks above, the stage 11 block resets
+			// GUI.enabled, so the back button is never greyed out.
 			if(stageenables > 11){
 				GUI.enabled = false;
 			}
@@ -517,7 +516,7 @@ public class MainMenu : MonoBehaviour {
 				// the two sit at different positions.
 				if(GUI.Button(new Rect(originalWid-604,originalHeig-586 , 154, 219),"",STG11loackstyle)){
 				}
-			}
+			}GUI.enabled = true;
 			///Back Btn
 			if(GUI.Button(new Rect(originalWid-2036,originalHeig-1501 , 178, 141),"",BackButtonstyle)){
 				// Returning hides the picker on the next pass. The main menu buttons reappear, and

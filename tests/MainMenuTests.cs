@@ -103,6 +103,16 @@ public class MainMenuTests {
 	}
 
 	[Fact]
+	public void StageenablesOfTwelveGreysOutStagesTwoToElevenButNotBack() {
+		var menu = OpenPicker(12);
+		var drawn = Repaint(menu);
+		Assert.Contains("draw STG2loackstyle at 272.5,204.5 77x109.5 disabled", drawn);
+		Assert.Contains("draw STG11loackstyle at 722,475 77x109.5 disabled", drawn);
+		Click(menu, BackX, BackY);
+		Assert.False(menu.stageselection);
+	}
+
+	[Fact]
 	public void BackReturnsToTheMainScreen() {
 		var menu = OpenPicker(0);
 		Assert.Empty(Click(menu, BackX, BackY));
