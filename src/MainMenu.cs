@@ -36,9 +36,9 @@ public class MainMenu : MonoBehaviour {
 		// stageenables is read once here and not refreshed while this menu is open. A value
 		// written elsewhere only shows after this object wakes again.
 		if(PlayerPrefs.HasKey("Stageenables")){
-			// A stored value of 12 or more, or one below 2, gets no unlocked block. All stages
-			// past 1 are then shown locked, and values above 11 also grey them out.
-			stageenables=PlayerPrefs.GetInt ("Stageenables");
+			// A stored value below 2 gets no unlocked block, so only stage 1 is open. Values above
+			// 11 count as 11, since every stage is then unlocked.
+			stageenables=Mathf.Min (PlayerPrefs.GetInt ("Stageenables"), 11);
 		}else{
 			// On first launch the stored value is 0 but the in-memory value is 1. Both select the
 			// same layout, since every gate compares against 2 or more, and only stage 1 can be
@@ -512,9 +512,7 @@ public class MainMenu : MonoBehaviour {
 				GUI.DrawTexture(new Rect (originalWid-879,originalHeig-410, 210, 81), unLockedtexture);//unlocked
 				GUI.DrawTexture(new Rect (originalWid-604,originalHeig-410, 210, 81), unLockedtexture);//unlocked
 			}else{
-				// The locked stage 11 button uses x offset 604 while the unlocked one uses 575, so
-				// the two sit at different positions.
-				if(GUI.Button(new Rect(originalWid-604,originalHeig-586 , 154, 219),"",STG11loackstyle)){
+				if(GUI.Button(new Rect(originalWid-575,originalHeig-586 , 154, 219),"",STG11loackstyle)){
 				}
 			}GUI.enabled = true;
 			///Back Btn

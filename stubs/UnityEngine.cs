@@ -127,6 +127,12 @@ namespace UnityEngine {
 		public override string ToString() { return x + "," + y + " " + width + "x" + height; }
 	}
 
+	public static class Mathf {
+		public static int Min(int a, int b) {
+			return a < b ? a : b;
+		}
+	}
+
 	public static class Screen {
 		public static int width = 1024, height = 768;
 

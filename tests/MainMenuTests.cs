@@ -103,13 +103,13 @@ public class MainMenuTests {
 	}
 
 	[Fact]
-	public void StageenablesOfTwelveGreysOutStagesTwoToElevenButNotBack() {
+	public void StageenablesOfTwelveUnlocksEveryStageAndKeepsBackWorking() {
 		var menu = OpenPicker(12);
-		var drawn = Repaint(menu);
-		Assert.Contains("draw STG2loackstyle at 272.5,204.5 77x109.5 disabled", drawn);
-		Assert.Contains("draw STG11loackstyle at 722,475 77x109.5 disabled", drawn);
+		Assert.Contains("draw STG11unloackstyle at 736.5,475 77x109.5", Repaint(menu));
 		Click(menu, BackX, BackY);
 		Assert.False(menu.stageselection);
+		Click(menu, PlayX, PlayY);
+		Assert.Equal(new[] { "level 11 loaded" }, ClickStage(menu, 11));
 	}
 
 	[Fact]
